@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SQLManager.Tests
+{
+    // The jobs of ../shared/JOBS.md, through the real forms, against the SQL Server stand-in of stubs/SqlServer.
+    public class JobTests
+    {
+        private const string ConnectionString = "Data Source=sqlserver.example; Database=SQLManager; Password = <password>; User ID=sqluser";
+
+        [Fact]
+        public void LoginCreationListsEveryUsername()
+        {
+            SetAccounts(new[] { "alice", "Hawaii" }, new[] { "bob", null });
+            using (LoginCreation form = new LoginCreation())
+            {
+                form.Show();
+                DataGridView dgvID = (DataGridView)form.Controls["dgvID"];
+                Assert.Equal(new object[] { "alice", "bob" }, dgvID.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells["Username"].Value));
+            }
+        }
+
+        [Fact]
+        public void CreateAccountStoresAFreeUsernameAndCloses()
+        {
+            SetAccounts(new[] { "alice", "Hawaii" });
+            using (LoginCreation form = new LoginCreation())
+            {
+                string message = CreateAccount(form, "carol", "pizza123");
+                Assert.Contains("Record Save Successfully", message);
+                Assert.False(form.Visible);
+            }
+            Assert.Equal(new[] { "alice|secret|Hawaii", "carol|pizza123|" }, Accounts());
+        }
+
+        [Fact]
+        public void CreateAccountRefusesATakenUsernameAndStays()
+        {
+            SetAccounts(new[] { "alice", "Hawaii" });
+            using (LoginCreation form = new LoginCreation())
+            {
+                string message = CreateAccount(form, "alice", "other");
+                Assert.Contains("ID already exist, pick a different ID", message);
+                Assert.True(form.Visible);
+            }
+            Assert.Equal(new[] { "alice|secret|Hawaii" }, Accounts());
+        }
+
+        [Fact]
+        public void QuestionareShowsEachPizzasShareOfTheVotesCast()
+        {
+            SetAccounts(new[] { "alice", null }, new[] { "bob", "" });
+            Assert.Equal(new[] { "0%", "0%", "0%", "0%", "0%" }, Shares("alice"));
+
+            SetAccounts(new[] { "alice", "Hawaii" }, new[] { "bob", "Hawaii" }, new[] { "carol", "BBQ" }, new[] { "dave", "Pepperoni" }, new[] { "erin", null }, new[] { "frank", "" });
+            Assert.Equal(new[] { "25%", "50%", "0%", "25%", "0%" }, Shares("erin"));
+        }
+
+        [Fact]
+        public void ChooseSetsTheAccountsPizzaAndShowsTheNewShares()
+        {
+            SetAccounts(new[] { "alice", "Hawaii" }, new[] { "bob", null });
+            using (Questionare form = new Questionare())
+            {
+                form.SetAccount("bob");
+                form.Show();
+                ((Button)form.Controls["btnQuatroFormaggi"]).PerformClick();
+                Assert.Equal(new[] { "0%", "50%", "50%", "0%", "0%" }, Shares(form));
+            }
+            Assert.Equal(new[] { "alice|secret|Hawaii", "bob|secret|Quattro formaggi" }, Accounts());
+        }
+
+        private static string[] Shares(string username)
+        {
+            using (Questionare form = new Questionare())
+            {
+                form.SetAccount(username);
+                form.Show();
+                return Shares(form);
+            }
+        }
+
+        private static string[] Shares(Questionare form)
+        {
+            return new[] { "txtPepperoni", "txtHawaii", "txtQuattroFormaggi", "txtBBQ", "txtMargherita" }.Select(name => form.Controls[name].Text).ToArray();
+        }
+
+        // Fills the form, clicks "Create account" and returns the texts of the message box that it shows, closing it.
+        private static string CreateAccount(LoginCreation form, string username, string password)
+        {
+            form.Show();
+            form.Controls["txtUsername"].Text = username;
+            form.Controls["txtPassword"].Text = password;
+            string message = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+                if (box != null)
+                {
+                    timer.Stop();
+                    message = string.Join("\n", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(field => field.GetValue(box)).OfType<string>());
+                    box.Close();
+                }
+            };
+            timer.Start();
+            ((Button)form.Controls["btnCreateAccount"]).PerformClick();
+            timer.Dispose();
+            return message;
+        }
+
+        private static void SetAccounts(params string[][] accounts)
+        {
+            using (SqlConnection con = new SqlConnection(ConnectionString))
+            {
+                con.Open();
+                new SqlCommand("DELETE FROM Account", con).ExecuteNonQuery();
+                foreach (string[] account in accounts)
+                {
+                    SqlCommand insert = new SqlCommand("INSERT INTO Account (Username, Password, Pizza) VALUES (@username, @password, @pizza)", con);
+                    insert.Parameters.AddWithValue("@username", account[0]);
+                    insert.Parameters.AddWithValue("@password", "secret");
+                    insert.Parameters.AddWithValue("@pizza", (object)account[1] ?? DBNull.Value).SqlDbType = System.Data.SqlDbType.NVarChar;
+                    insert.ExecuteNonQuery();
+                }
+            }
+        }
+
+        // Each stored account as "Username|Password|Pizza", in order of Username.
+        private static List<string> Accounts()
+        {
+            List<string> accounts = new List<string>();
+            using (SqlConnection con = new SqlConnection(ConnectionString))
+            {
+                con.Open();
+                SqlDataReader reader = new SqlCommand("SELECT Username, Password, Pizza FROM Account ORDER BY Username", con).ExecuteReader();
+                while (reader.Read())
+                {
+                    accounts.Add(reader[0] + "|" + reader[1] + "|" + reader[2]);
+                }
+            }
+            return accounts;
+        }
+    }
+}
