@@ -28,29 +28,20 @@ namespace SQLManager.Tests
         }
 
         [Fact]
-        public void CreateAccountStoresAFreeUsernameAndCloses()
+        public void CreateAccountStoresAFreeUsernameAndRefusesATakenOne()
         {
             SetAccounts(new[] { "alice", "Hawaii" });
             using (LoginCreation form = new LoginCreation())
             {
-                string message = CreateAccount(form, "carol", "pizza123");
-                Assert.Contains("Record Save Successfully", message);
+                Assert.Contains("Record Save Successfully", CreateAccount(form, "carol", "pizza123"));
                 Assert.False(form.Visible);
             }
-            Assert.Equal(new[] { "alice|secret|Hawaii", "carol|pizza123|" }, Accounts());
-        }
-
-        [Fact]
-        public void CreateAccountRefusesATakenUsernameAndStays()
-        {
-            SetAccounts(new[] { "alice", "Hawaii" });
             using (LoginCreation form = new LoginCreation())
             {
-                string message = CreateAccount(form, "alice", "other");
-                Assert.Contains("ID already exist, pick a different ID", message);
+                Assert.Contains("ID already exist, pick a different ID", CreateAccount(form, "alice", "other"));
                 Assert.True(form.Visible);
             }
-            Assert.Equal(new[] { "alice|secret|Hawaii" }, Accounts());
+            Assert.Equal(new[] { "alice|secret|Hawaii", "carol|pizza123|" }, Accounts());
         }
 
         [Fact]

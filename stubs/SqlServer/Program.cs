@@ -253,7 +253,7 @@ namespace SqlServer
                     count = Run(answer, statement, parameters);
                 }
             }
-            catch (SqliteException exception)
+            catch (Exception exception)
             {
                 answer = NewAnswer();
                 Error(answer, exception.Message);
