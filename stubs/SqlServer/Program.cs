@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -15,6 +16,8 @@ namespace SqlServer
 {
     static class Program
     {
+        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // Latin1_General_CI_AS
+        static readonly byte[] ServerName = BVarChar("SqlServer stand-in");
         static SqliteConnection Database;
 
         static void Main(string[] args)
@@ -162,12 +165,11 @@ namespace SqlServer
         {
             BinaryWriter answer = NewAnswer();
             EnvChange(answer, 1, BVarChar("SQLManager"), BVarChar(""));
-            EnvChange(answer, 7, new byte[] { 5, 0x09, 0x04, 0xD0, 0x00, 0x34 }, new byte[] { 0 });
-            byte[] serverName = BVarChar("SqlServer stand-in");
+            EnvChange(answer, 7, new byte[] { 5 }.Concat(Collation).ToArray(), new byte[] { 0 });
             answer.Write((byte)0xAD);
-            answer.Write((ushort)(1 + 4 + serverName.Length + 4));
+            answer.Write((ushort)(1 + 4 + ServerName.Length + 4));
             answer.Write(new byte[] { 1, 0x74, 0x00, 0x00, 0x04 });
-            answer.Write(serverName);
+            answer.Write(ServerName);
             answer.Write(new byte[] { 16, 0, 0, 0 });
             EnvChange(answer, 4, BVarChar("4096"), BVarChar("4096"));
             Done(answer, 0xFD, 0, 0);
@@ -197,7 +199,7 @@ namespace SqlServer
             request.ReadUInt16(); // 0xFFFF: the procedure comes as an id
             request.ReadUInt16(); // 10: sp_executesql
             request.ReadUInt16(); // option flags
-            List<string> values = new List<string>();
+            string statement = null;
             List<SqliteParameter> parameters = new List<SqliteParameter>();
             while (request.BaseStream.Position < body.Length)
             {
@@ -212,14 +214,14 @@ namespace SqlServer
                 string value = maxLength == 0xFFFF ? ReadPlp(request) : ReadNVarChar(request);
                 if (name.Length == 0)
                 {
-                    values.Add(value);
+                    statement = statement ?? value; // the statement, then its declarations
                 }
                 else
                 {
                     parameters.Add(new SqliteParameter(name, (object)value ?? DBNull.Value));
                 }
             }
-            return Execute(values[0], parameters, true);
+            return Execute(statement, parameters, true);
         }
 
         static string ReadNVarChar(BinaryReader request)
@@ -245,12 +247,23 @@ namespace SqlServer
         static byte[] Execute(string statement, List<SqliteParameter> parameters, bool isRpc)
         {
             BinaryWriter answer = NewAnswer();
-            long count;
             try
             {
+                long count;
                 lock (Database)
                 {
                     count = Run(answer, statement, parameters);
+                }
+                if (isRpc)
+                {
+                    Done(answer, 0xFF, 0x0010, count);
+                    answer.Write((byte)0x79);
+                    answer.Write(0);
+                    Done(answer, 0xFE, 0, 0);
+                }
+                else
+                {
+                    Done(answer, 0xFD, 0x0010, count);
                 }
             }
             catch (Exception exception)
@@ -258,18 +271,6 @@ namespace SqlServer
                 answer = NewAnswer();
                 Error(answer, exception.Message);
                 Done(answer, 0xFD, 0x0002, 0);
-                return ((MemoryStream)answer.BaseStream).ToArray();
-            }
-            if (isRpc)
-            {
-                Done(answer, 0xFF, 0x0010, count);
-                answer.Write((byte)0x79);
-                answer.Write(0);
-                Done(answer, 0xFE, 0, 0);
-            }
-            else
-            {
-                Done(answer, 0xFD, 0x0010, count);
             }
             return ((MemoryStream)answer.BaseStream).ToArray();
         }
@@ -308,7 +309,7 @@ namespace SqlServer
                         {
                             answer.Write((byte)0xE7);
                             answer.Write((ushort)8000);
-                            answer.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                            answer.Write(Collation);
                         }
                         answer.Write(BVarChar(reader.GetName(i)));
                     }
@@ -345,15 +346,14 @@ namespace SqlServer
         static void Error(BinaryWriter answer, string message)
         {
             byte[] text = Encoding.Unicode.GetBytes(message);
-            byte[] serverName = BVarChar("SqlServer stand-in");
             answer.Write((byte)0xAA);
-            answer.Write((ushort)(4 + 1 + 1 + 2 + text.Length + serverName.Length + 1 + 4));
+            answer.Write((ushort)(4 + 1 + 1 + 2 + text.Length + ServerName.Length + 1 + 4));
             answer.Write(50000);
             answer.Write((byte)1);
             answer.Write((byte)16);
             answer.Write((ushort)message.Length);
             answer.Write(text);
-            answer.Write(serverName);
+            answer.Write(ServerName);
             answer.Write((byte)0);
             answer.Write(1);
         }
