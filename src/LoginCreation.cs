@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 
 namespace SQLManager
 {
@@ -22,6 +23,7 @@ namespace SQLManager
             Bind.DataSource = tab;
             dgvID.DataSource = Bind;
             adptr.Update(tab);
+            con.Close();
         }
 
         private void btnCreateAccount_Click(object sender, EventArgs e)
@@ -37,7 +39,9 @@ namespace SQLManager
                 con.Open();
                 SqlCommand cmd = new SqlCommand("INSERT INTO Account ([Username],[Password]) VALUES (@username, @password)", con);
                 cmd.Parameters.AddWithValue("@username", txtUsername.Text);
-                cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                //Store the password as a salted PBKDF2 hash, "salt:hash" in Base64
+                Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(txtPassword.Text, 16, 100000, HashAlgorithmName.SHA256);
+                cmd.Parameters.AddWithValue("@password", Convert.ToBase64String(hash.Salt) + ":" + Convert.ToBase64String(hash.GetBytes(32)));
 
                 cmd.ExecuteNonQuery();
 

@@ -81,6 +81,7 @@ namespace SQLManager
                 con.Close();
                 con.Open();
             }
+            con.Close();
 
         }
     }

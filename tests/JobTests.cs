@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,6 +27,9 @@ namespace SQLManager.Tests
                 DataGridView dgvID = (DataGridView)form.Controls["dgvID"];
                 Assert.Equal(new object[] { "alice", "bob" }, dgvID.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells["Username"].Value));
             }
+            int open = OpenConnections();
+            new LoginCreation().Dispose();
+            Assert.Equal(open, OpenConnections());
         }
 
         [Fact]
@@ -41,7 +46,10 @@ namespace SQLManager.Tests
                 Assert.Contains("ID already exist, pick a different ID", CreateAccount(form, "alice", "other"));
                 Assert.True(form.Visible);
             }
-            Assert.Equal(new[] { "alice|secret|Hawaii", "carol|pizza123|" }, Accounts());
+            List<string> accounts = Accounts();
+            string[] carol = accounts.Last().Split('|', ':');
+            Assert.Equal(new[] { "alice|secret|Hawaii", "carol|" + carol[1] + ":" + carol[2] + "|" }, accounts);
+            Assert.Equal(Convert.FromBase64String(carol[2]), new Rfc2898DeriveBytes("pizza123", Convert.FromBase64String(carol[1]), 100000, HashAlgorithmName.SHA256).GetBytes(32));
         }
 
         [Fact]
@@ -49,9 +57,11 @@ namespace SQLManager.Tests
         {
             SetAccounts(new[] { "alice", null }, new[] { "bob", "" });
             Assert.Equal(new[] { "0%", "0%", "0%", "0%", "0%" }, Shares("alice"));
+            int open = OpenConnections();
 
             SetAccounts(new[] { "alice", "Hawaii" }, new[] { "bob", "Hawaii" }, new[] { "carol", "BBQ" }, new[] { "dave", "Pepperoni" }, new[] { "erin", null }, new[] { "frank", "" });
             Assert.Equal(new[] { "25%", "50%", "0%", "25%", "0%" }, Shares("erin"));
+            Assert.Equal(open, OpenConnections());
         }
 
         [Fact]
@@ -105,6 +115,12 @@ namespace SQLManager.Tests
             ((Button)form.Controls["btnCreateAccount"]).PerformClick();
             timer.Dispose();
             return message;
+        }
+
+        // The connections that this process holds open to the stand-in on 127.0.0.1:1433, a closed one staying in SqlClient's pool.
+        private static int OpenConnections()
+        {
+            return File.ReadAllLines("/proc/net/tcp").Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Count(fields => fields[2] == "0100007F:0599" && fields[3] == "01");
         }
 
         private static void SetAccounts(params string[][] accounts)
