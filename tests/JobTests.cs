@@ -117,7 +117,7 @@ namespace SQLManager.Tests
             return message;
         }
 
-        // The connections that this process holds open to the stand-in on 127.0.0.1:1433, a closed one staying in SqlClient's pool.
+        // The connections open on this machine to the stand-in on 127.0.0.1:1433 (the tests are its only client), a closed one staying in SqlClient's pool.
         private static int OpenConnections()
         {
             return File.ReadAllLines("/proc/net/tcp").Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Count(fields => fields[2] == "0100007F:0599" && fields[3] == "01");
