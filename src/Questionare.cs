@@ -73,11 +73,11 @@ namespace SQLManager
 
             for (int i = 0; i < pizzaNaam.Length; i++)
             {
-                SqlCommand PepperoniAantal = new SqlCommand("SELECT count(Pizza) FROM Account  WHERE Pizza = @pizza", con);
-                PepperoniAantal.Parameters.AddWithValue("@pizza", pizzaNaam[i] ?? "");
-                float aantalPepperoni = Convert.ToInt32(PepperoniAantal.ExecuteScalar());
+                SqlCommand PizzaAantal = new SqlCommand("SELECT count(Pizza) FROM Account  WHERE Pizza = @pizza", con);
+                PizzaAantal.Parameters.AddWithValue("@pizza", pizzaNaam[i] ?? "");
+                float aantal = Convert.ToInt32(PizzaAantal.ExecuteScalar());
 
-                pizzaKeuze[i].Text = ((total == 0 ? 0 : aantalPepperoni / total * 100).ToString() + "%");
+                pizzaKeuze[i].Text = ((total == 0 ? 0 : aantal / total * 100).ToString() + "%");
                 con.Close();
                 con.Open();
             }
