@@ -47,7 +47,7 @@ namespace SQLManager
             SqlConnection con = new SqlConnection("Data Source=sqlserver.example; Database=SQLManager; Password = <password>; User ID=sqluser");
             con.Open();
             SqlCommand InsertPizza = new SqlCommand("UPDATE [Account] SET [Pizza] = @pizza Where Username = @username", con);
-            InsertPizza.Parameters.AddWithValue("@pizza", pizza ?? "");
+            InsertPizza.Parameters.AddWithValue("@pizza", pizza);
             InsertPizza.Parameters.AddWithValue("@username", username ?? "");
 
             InsertPizza.ExecuteNonQuery();
@@ -74,7 +74,7 @@ namespace SQLManager
             for (int i = 0; i < pizzaNaam.Length; i++)
             {
                 SqlCommand PizzaAantal = new SqlCommand("SELECT count(Pizza) FROM Account  WHERE Pizza = @pizza", con);
-                PizzaAantal.Parameters.AddWithValue("@pizza", pizzaNaam[i] ?? "");
+                PizzaAantal.Parameters.AddWithValue("@pizza", pizzaNaam[i]);
                 float aantal = Convert.ToInt32(PizzaAantal.ExecuteScalar());
 
                 pizzaKeuze[i].Text = ((total == 0 ? 0 : aantal / total * 100).ToString() + "%");
