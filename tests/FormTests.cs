@@ -12,8 +12,8 @@ using Xunit;
 
 namespace SQLManager.Tests
 {
-    // The jobs of ../shared/JOBS.md, through the real forms, against the SQL Server stand-in of stubs/SqlServer.
-    public class JobTests
+    // What the program does (README), through the real forms, against the SQL Server stand-in of stubs/SqlServer.
+    public class FormTests
     {
         private const string ConnectionString = "Data Source=sqlserver.example; Database=SQLManager; Password = <password>; User ID=sqluser";
 
